@@ -12,6 +12,14 @@ namespace TELNEVEX
     /// </summary>
     class CE22Config
     {
+        /// <summary>起動モード (起動オプション: なし, /P, /F)</summary>
+        public enum ExeMode
+        {
+            Dealer = 0,
+            Manufacture = 1,
+            Factory = 2
+        }
+
         // Set a config key.
         public const string CONF_KEY_PORT = "ComPort";
         public const string CONF_KEY_INITPATH = "InitialFolder";

@@ -276,7 +276,7 @@ namespace TELNEVEX
                 ByteReturn.Set_IntBit(chByteData, ch.Enc_Code, CHANNEL_MAP.DCSCTCSSENCCODE);
                 // RX Frequency
                 dTmp = ch.Rx_Freq * 1000;
-                dTmp = Math.Floor(dTmp);
+                dTmp = Math.Floor(Math.Round(dTmp, 3));
                 iTmp = System.Convert.ToInt32(dTmp.ToString());
                 strTmp = iTmp.ToString("000000");
                 ByteReturn.Set_IntBit(chByteData, int.Parse(strTmp.Substring(0, 1)), CHANNEL_MAP.RXFREQ100M);
@@ -287,7 +287,7 @@ namespace TELNEVEX
                 ByteReturn.Set_IntBit(chByteData, int.Parse(strTmp.Substring(5, 1)), CHANNEL_MAP.RXFREQ1K);
                 // TX Frequency
                 dTmp = ch.Tx_Freq * 1000;
-                dTmp = Math.Floor(dTmp);
+                dTmp = Math.Floor(Math.Round(dTmp, 3));
                 strTmp = System.Convert.ToInt32(dTmp.ToString()).ToString("000000");
                 ByteReturn.Set_IntBit(chByteData, int.Parse(strTmp.Substring(0, 1)), CHANNEL_MAP.TXFREQ100M);
                 ByteReturn.Set_IntBit(chByteData, int.Parse(strTmp.Substring(1, 1)), CHANNEL_MAP.TXFREQ10M);
