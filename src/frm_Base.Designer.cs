@@ -257,7 +257,6 @@ namespace TELNEVEX
             this.dgv_Channel.TabIndex = 1;
             this.dgv_Channel.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_Channel_CellValueChanged);
             this.dgv_Channel.CurrentCellDirtyStateChanged += new System.EventHandler(this.dgv_Channel_CurrentCellDirtyStateChanged);
-            this.dgv_Channel.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgv_Channel_DataError);
             this.dgv_Channel.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.dgv_Channel_EditingControlShowing);
             // 
             // pdc_Print

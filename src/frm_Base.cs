@@ -413,12 +413,6 @@ namespace TELNEVEX
             }
         }
 
-        /// <summary>一覧にないコード値はそのまま (空欄で) 表示する</summary>
-        private void dgv_Channel_DataError(object sender, DataGridViewDataErrorEventArgs e)
-        {
-            e.ThrowException = false;
-        }
-
         #endregion
 
         #region EDIT

@@ -11,21 +11,16 @@ namespace TELNEVEX.Tests
         {
             using (frm_Base frm = Ui.Start(1))
             {
-                Ui.OnDialog<frm_Trunking>(f =>
+                foreach (DialogResult answer in new[] { DialogResult.Cancel, DialogResult.OK })
                 {
-                    Ui.Find<NumericUpDown>(f, "nud_TCount").Value = 9;
-                    f.DialogResult = DialogResult.Cancel;
-                });
-                Ui.Click(frm, "tsp_Trunking");
-                Assert.Equal(6, Ui.Bean(frm).Mem_ComData.Try_Cnt);
-
-                Ui.OnDialog<frm_Trunking>(f =>
-                {
-                    Ui.Find<NumericUpDown>(f, "nud_TCount").Value = 9;
-                    f.DialogResult = DialogResult.OK;
-                });
-                Ui.Click(frm, "tsp_Trunking");
-                Assert.Equal(9, Ui.Bean(frm).Mem_ComData.Try_Cnt);
+                    Ui.OnDialog<frm_Trunking>(f =>
+                    {
+                        Ui.Find<NumericUpDown>(f, "nud_TCount").Value = 9;
+                        f.DialogResult = answer;
+                    });
+                    Ui.Click(frm, "tsp_Trunking");
+                    Assert.Equal((answer == DialogResult.OK) ? 9 : 6, Ui.Bean(frm).Mem_ComData.Try_Cnt);
+                }
             }
         }
 
