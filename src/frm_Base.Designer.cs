@@ -165,13 +165,11 @@ namespace TELNEVEX
             // tsp_Copy
             // 
             this.tsp_Copy.Name = "tsp_Copy";
-            this.tsp_Copy.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.C)));
             this.tsp_Copy.Click += new System.EventHandler(this.tsp_Copy_Click);
             // 
             // tsp_Paste
             // 
             this.tsp_Paste.Name = "tsp_Paste";
-            this.tsp_Paste.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.V)));
             this.tsp_Paste.Click += new System.EventHandler(this.tsp_Paste_Click);
             // 
             // tsp_Setting

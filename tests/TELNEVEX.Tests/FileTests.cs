@@ -54,7 +54,7 @@ namespace TELNEVEX.Tests
         }
 
         [Fact]
-        public void A_short_or_missing_file_is_refused_and_the_data_stays()
+        public void A_short_missing_or_unwritable_file_is_refused_and_the_data_stays()
         {
             string file = Path.Combine(TempDir(), "short.dat");
             File.WriteAllBytes(file, new byte[5]);
@@ -63,6 +63,7 @@ namespace TELNEVEX.Tests
                 MemoryBean shown = Ui.Bean(frm);
                 Assert.Equal(Properties.Resources.Msg_FileError, frm.Open_File(file));
                 Assert.Equal(Properties.Resources.Msg_FileNotFound, frm.Open_File(file + ".gone"));
+                Assert.Equal(Properties.Resources.msg_FileWriteError, frm.Save_File(Path.Combine(file + ".gone", "x.dat")));
                 Assert.Same(shown, Ui.Bean(frm));
                 Assert.Empty(frm.Get_History());
             }

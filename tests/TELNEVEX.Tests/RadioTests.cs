@@ -24,6 +24,7 @@ namespace TELNEVEX.Tests
             frm.Close();
 
             Assert.Equal("/dev/TELNEVEX-none", new CE22Config().GetValue(CE22Config.CONF_KEY_PORT));
+            System.IO.File.Delete(Ui.ConfigFile);
         }
 
         [Fact]

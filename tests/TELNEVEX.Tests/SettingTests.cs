@@ -77,9 +77,8 @@ namespace TELNEVEX.Tests
             });
             Ui.Click(frm, "tsp_Visible");
             Assert.False(frm.dgv_Channel.Columns[3].Visible);
-            frm.Close();
 
-            using (frm_Base again = new frm_Base(0))
+            using (frm_Base again = Ui.Restart(frm, 0))
             {
                 ToolStripItemCollection view = Ui.Menu(again.MainMenuStrip.Items, "tsp_View").DropDownItems;
                 Assert.False(again.dgv_Channel.Columns[3].Visible);
@@ -96,9 +95,8 @@ namespace TELNEVEX.Tests
         {
             frm_Base frm = Ui.Start(0);
             frm.Bounds = new Rectangle(40, 60, 700, 500);
-            frm.Close();
 
-            using (frm_Base again = new frm_Base(0))
+            using (frm_Base again = Ui.Restart(frm, 0))
             {
                 Assert.Equal(new Rectangle(40, 60, 700, 500), again.Bounds);
             }

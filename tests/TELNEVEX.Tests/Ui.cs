@@ -26,6 +26,15 @@ namespace TELNEVEX.Tests
             return frm;
         }
 
+        /// <summary>Closes the window as a user does and starts again with the settings it kept, then drops them.</summary>
+        public static frm_Base Restart(frm_Base frm, int mode)
+        {
+            frm.Close();
+            frm_Base again = new frm_Base(mode);
+            File.Delete(ConfigFile);
+            return again;
+        }
+
         public static MemoryBean Bean(frm_Base frm)
         {
             return (MemoryBean)typeof(frm_Base).GetField("f_Memory", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
