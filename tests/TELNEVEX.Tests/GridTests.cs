@@ -1,3 +1,4 @@
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -49,6 +50,31 @@ namespace TELNEVEX.Tests
                 Assert.Equal(450.0125, ch.Rx_Freq);
                 Assert.Equal("450.01250", frm.dgv_Channel[1, 0].Value);
                 Assert.Equal(15, ch.Pri_Timer);
+            }
+        }
+
+        private static bool Refused(DataGridView grid, int col, char key)
+        {
+            grid.CurrentCell = grid[col, 0];
+            Assert.True(grid.BeginEdit(true));
+            KeyPressEventArgs e = new KeyPressEventArgs(key);
+            typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid.EditingControl, new object[] { e });
+            grid.CancelEdit();
+            grid.EndEdit();
+            return e.Handled;
+        }
+
+        [Fact]
+        public void Frequency_cells_take_digits_and_a_point_and_whole_number_cells_digits_only()
+        {
+            using (frm_Base frm = Ui.Start(0))
+            {
+                DataGridView grid = frm.dgv_Channel;
+                Assert.True(Refused(grid, 1, 'a'));
+                Assert.False(Refused(grid, 2, '.'));
+                Assert.False(Refused(grid, 23, '5'));
+                Assert.True(Refused(grid, 26, '.'));
+                Assert.False(Refused(grid, 11, '7'));
             }
         }
 
