@@ -108,6 +108,7 @@ namespace TELNEVEX
             }
 
             if (! result) {
+                f_Dic.Clear();
                 for (int i = 0; i < C_CONFTBL.Length; i++) {
                     f_Dic.Add(C_CONFTBL[i][0], C_CONFTBL[i][1]);
                 }

@@ -154,9 +154,9 @@ namespace TELNEVEX
 
             // 小数点はOK
             char cF = '.';
-            // Only one separator is accepted: a comma when the culture's currency separator is a
+            // Only one separator is accepted: a comma when the culture's decimal separator is a
             // comma, otherwise a period.
-            if (",".Equals(System.Globalization.NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator))
+            if (",".Equals(System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator))
             {
                 cF = ',';
             }

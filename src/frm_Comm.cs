@@ -54,7 +54,7 @@ namespace TELNEVEX
         private Boolean isCansel = false;
 
         /// <summary>
-        /// Read only by CloseForm, where it turns the result into Cancel.
+        /// Ends the receive waits, and CloseForm turns the result into Cancel.
         /// </summary>
         private Boolean isTimeOut = false;
         public Boolean isError = false;
@@ -168,10 +168,10 @@ namespace TELNEVEX
 
             try
             {
+                // Input left unread from before the request is dropped; the reply is kept.
+                this.spt_Comm.DiscardInBuffer();
                 this.spt_Comm.Write(sendData, offSet, sendLength);
                 Thread.Sleep(this.f_SleepSend);
-                // Whatever is still in the driver's input buffer after the pause is dropped.
-                this.spt_Comm.DiscardInBuffer();
             }
             catch (Exception ex)
             {
@@ -232,10 +232,10 @@ namespace TELNEVEX
             }
 
             // Cancel is honoured only while at most one byte has arrived. Once data is flowing,
-            // the loop runs until 401 bytes are in.
+            // the loop runs until 401 bytes are in or the timeout ends it.
             while (RCV_BUFFERS.Count < TELNEVEX.frm_Comm.RECV_MAX)
             {
-                if (this.isCansel && RCV_BUFFERS.Count <= 1)
+                if ((this.isCansel && RCV_BUFFERS.Count <= 1) || this.isTimeOut)
                 {
                     this.BeginInvoke(closeForm);
                     return;
@@ -280,8 +280,10 @@ namespace TELNEVEX
 
             //VR→Radio,要求不達対策ウエイト
             int secSleep = 1000;
-            // A failed parse leaves 0, not the 1000 ms default.
-            int.TryParse(wkConfig.GetValue("SleepAftRead"), out secSleep);
+            if (!int.TryParse(wkConfig.GetValue("SleepAftRead"), out secSleep))
+            {
+                secSleep = 1000;
+            }
             System.Threading.Thread.Sleep(secSleep);
             TELNEVEX.frm_Comm.RCV_BUFFERS.Clear();
 
@@ -324,6 +326,8 @@ namespace TELNEVEX
                 // Cleared so that the next pass waits for a fresh reply.
                 TELNEVEX.frm_Comm.RCV_BUFFERS.Clear();
             }
+            // All bytes are answered: no timeout while the completion message is open.
+            this.Tim_Timeout.Enabled = false;
             if (true != this.isCansel)
             {
                 MessageBox.Show(TELNEVEX.Properties.Resources.Msg_DownloadEnd, TELNEVEX.Properties.Resources.Msg_Title_Info, MessageBoxButtons.OK);
@@ -386,7 +390,7 @@ namespace TELNEVEX
             //完了までループ＝＞受信完了へ自動移行
             while (RCV_BUFFERS.Count < TELNEVEX.frm_Comm.RECV_MAX)
             {
-                if (this.isCansel && RCV_BUFFERS.Count <= 1)
+                if ((this.isCansel && RCV_BUFFERS.Count <= 1) || this.isTimeOut)
                 {
                     break;
                 }

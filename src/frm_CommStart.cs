@@ -108,10 +108,9 @@ namespace TELNEVEX
 			{
 				//FCCレベルチェック
 				int f = Check_FCC(Return_Bean.Mem_Hardware.Market);
-				// Any result other than Normal clears Wn on every channel whose Rx or Tx frequency
-				// lies in a listed range. This includes Out_To_Range, which then closes before
-				// sending.
-				if (f != (int)Check_CallBack.Normal)
+				// A result that sends (other than Normal) clears Wn on every channel whose Rx or Tx
+				// frequency lies in a listed range. Out_To_Range closes before sending and keeps Wn.
+				if (f != (int)Check_CallBack.Normal && f != (int)Check_CallBack.Out_To_Range)
 				{
 					for (int i = 0; i < Return_Bean.Mem_Ch.Length; i++)
 					{
@@ -137,11 +136,13 @@ namespace TELNEVEX
 			{
 				// If frm_Comm reports an error when built, this dialog cancels without showing it.
 				DialogResult = DialogResult.Cancel;
+				wcom.Dispose();
 				//終了
 				Close();
 				return;
 			}
 			DialogResult dlgResult = wcom.ShowDialog(this);
+			wcom.Dispose();
 			//メインメモリ更新
 			if (DialogResult.OK.Equals(dlgResult))
 			{

@@ -16,8 +16,8 @@ namespace TELNEVEX
         private Boolean IsSetting;
 
         /// <summary>
-        /// Index held when the combo gains focus; it is restored if the user answers No to the
-        /// change prompt.
+        /// Index held when the combo gains focus or a change is accepted; it is restored if the
+        /// user answers No to the change prompt.
         /// </summary>
         private int BefBand;
         private int BefStep;
@@ -181,6 +181,7 @@ namespace TELNEVEX
                 this.cbx_Step.SelectedIndex = this.BefStep;
                 this.IsSetting = false;
             }
+            this.BefStep = this.cbx_Step.SelectedIndex;
         }
 
         #endregion
@@ -193,6 +194,7 @@ namespace TELNEVEX
         private void cbx_Band_Enter(object sender, EventArgs e)
         {
             this.BefBand = this.cbx_Band.SelectedIndex;
+            this.BefStep = this.cbx_Step.SelectedIndex;
         }
 
         /// <summary>
@@ -223,7 +225,15 @@ namespace TELNEVEX
                 // The band handler rebuilds the step list and clears IsSetting itself before the
                 // line below runs.
                 this.cbx_Band.SelectedIndex = this.BefBand;
+                this.IsSetting = true;
+                this.cbx_Step.SelectedIndex = this.BefStep;
                 this.IsSetting = false;
+            }
+            else
+            {
+                // An accepted band starts at the first step, as the band handler sets it.
+                this.BefBand = this.cbx_Band.SelectedIndex;
+                this.BefStep = 0;
             }
         }
         #endregion

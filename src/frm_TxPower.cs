@@ -248,8 +248,8 @@ namespace TELNEVEX {
             if (inpkey.Equals('.')) {
                 return true;
             }
-            // Accepts the culture's currency decimal separator as well as '.'.
-            if (inpkey.Equals(Thread.CurrentThread.CurrentCulture.NumberFormat.CurrencyDecimalSeparator[0])) {
+            // Accepts the culture's decimal separator as well as '.'.
+            if (inpkey.Equals(Thread.CurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator[0])) {
                 return true;
             }
 

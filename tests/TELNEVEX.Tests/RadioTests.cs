@@ -1,5 +1,8 @@
+using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -7,10 +10,95 @@ namespace TELNEVEX.Tests
 {
     /// <summary>
     /// The radio jobs beneath the serial link: Mono's SerialPort raises no DataReceived and opens no
-    /// pseudo-terminal, so frm_Comm itself is not run.
+    /// pseudo-terminal, so the tests put the radio's bytes where frm_Comm's receive handler puts them.
     /// </summary>
     public class RadioTests
     {
+        /// <summary>
+        /// Runs frm_Comm's read or write with a 200 ms timeout while radio, called from the transfer's
+        /// own message loop, plays the radio's side (and stops the timeout as the receive handler does
+        /// once the image is in); gives the form's result.
+        /// </summary>
+        private static DialogResult Transfer(frm_Comm comm, string routine, Action<System.Timers.Timer> radio)
+        {
+            System.Timers.Timer timeout = (System.Timers.Timer)typeof(frm_Comm).GetField("Tim_Timeout", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(comm);
+            timeout.Interval = 200;
+            GC.KeepAlive(comm.Handle);
+            using (System.Windows.Forms.Timer line = new System.Windows.Forms.Timer())
+            {
+                line.Interval = 1;
+                line.Tick += delegate { radio(timeout); };
+                line.Start();
+                typeof(frm_Comm).GetMethod(routine, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(comm, null);
+            }
+            Application.DoEvents();
+            return comm.DialogResult;
+        }
+
+        [Fact]
+        public void A_read_that_stops_after_a_few_bytes_ends_at_the_timeout_as_Cancel()
+        {
+            using (frm_Base frm = Ui.Start(0))
+            using (frm_Comm comm = new frm_Comm(""))
+            {
+                // Five bytes, then silence; the rest (and the answer to its end message) only comes
+                // late, so that a wait which the timeout does not end fails here instead of hanging.
+                Stopwatch clock = Stopwatch.StartNew();
+                DialogResult result = Transfer(comm, "ReadMemory", timeout =>
+                {
+                    if (frm_Comm.RCV_BUFFERS.Count == 0)
+                    {
+                        frm_Comm.RCV_BUFFERS.AddRange(new byte[5]);
+                    }
+                    else if (frm_Comm.RCV_BUFFERS.Count == 5 && clock.ElapsedMilliseconds > 5000)
+                    {
+                        Ui.OnMessage(DialogResult.OK);
+                        frm_Comm.RCV_BUFFERS.AddRange(new byte[396]);
+                    }
+                });
+                Assert.Equal(5, frm_Comm.RCV_BUFFERS.Count);
+                Assert.Equal(DialogResult.Cancel, result);
+            }
+        }
+
+        [Fact]
+        public void A_write_that_every_byte_answers_ends_OK_however_long_the_end_message_stays_open()
+        {
+            using (frm_Base frm = Ui.Start(0))
+            {
+                List<byte> image = new DataConvert(Ui.Bean(frm)).SetMemoryData();
+                using (frm_Comm comm = new frm_Comm(image, ""))
+                {
+                    int ticks = 0;
+                    Ui.OnShown(form => form.GetType().Name == "MessageBoxForm" && ++ticks > 10, form => form.DialogResult = DialogResult.OK);
+                    // The radio sends its image, then answers each written byte from its own thread.
+                    Thread answers = new Thread(() =>
+                    {
+                        Stopwatch clock = Stopwatch.StartNew();
+                        for (int i = 0; i < 449 && clock.ElapsedMilliseconds < 10000; Thread.Sleep(0))
+                        {
+                            if (frm_Comm.RCV_BUFFERS.Count == 0)
+                            {
+                                frm_Comm.RCV_BUFFERS.Add(0x06);
+                                i++;
+                            }
+                        }
+                    });
+                    DialogResult result = Transfer(comm, "SendMemory", timeout =>
+                    {
+                        if (frm_Comm.RCV_BUFFERS.Count == 0 && answers.ThreadState == System.Threading.ThreadState.Unstarted)
+                        {
+                            frm_Comm.RCV_BUFFERS.Add(0x96);
+                            frm_Comm.RCV_BUFFERS.AddRange(image.GetRange(0, 400));
+                            timeout.Enabled = false;
+                            answers.Start();
+                        }
+                    });
+                    Assert.Equal(DialogResult.OK, result);
+                }
+            }
+        }
+
         [Fact]
         public void A_port_that_cannot_be_opened_gives_the_port_error_and_the_choice_is_kept()
         {
@@ -45,7 +133,7 @@ namespace TELNEVEX.Tests
         }
 
         [Fact]
-        public void A_write_for_market_85_in_Dealer_mode_resets_W_N_in_the_FCC_ranges_or_stops()
+        public void A_write_for_market_85_in_Dealer_mode_asks_about_W_N_and_No_stops_it_with_W_N_kept()
         {
             using (frm_Base frm = Ui.Start(0))
             {
@@ -63,7 +151,7 @@ namespace TELNEVEX.Tests
                 }
 
                 Assert.Equal(Properties.Resources.msg_Fcc1 + Properties.Resources.msg_Fcc3, said());
-                Assert.Equal(0, bean.Mem_Ch[2].Wn);
+                Assert.Equal(2, bean.Mem_Ch[2].Wn);
                 Assert.Equal(1, bean.Mem_Ch[5].Wn);
             }
         }

@@ -1,4 +1,6 @@
+using System;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -40,6 +42,20 @@ namespace TELNEVEX.Tests
                 Assert.Equal(Properties.Resources.msg_FreqError1, frm.Set_Channel(0, 1, "450.0125"));
                 frm.dgv_Channel[1, 0].Value = "150.006";
                 Assert.Equal("150.00625", frm.dgv_Channel[1, 0].Value);
+
+                // Picking UHF and answering No keeps the band and its second step.
+                Ui.Bean(frm).Mem_ComData.Ref = 1;
+                Ui.OnDialog<frm_Hardware>(f =>
+                {
+                    ComboBox band = Ui.Find<ComboBox>(f, "cbx_Band");
+                    Ui.OnMessage(DialogResult.No);
+                    band.SelectedIndex = 0;
+                    typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(band, new object[] { EventArgs.Empty });
+                    f.DialogResult = DialogResult.OK;
+                });
+                Ui.Click(frm, "tsp_Hardware");
+                Assert.Equal(1, Ui.Bean(frm).Mem_ComData.Band);
+                Assert.Equal(1, Ui.Bean(frm).Mem_ComData.Ref);
             }
         }
 
@@ -100,6 +116,14 @@ namespace TELNEVEX.Tests
             {
                 Assert.Equal(new Rectangle(40, 60, 700, 500), again.Bounds);
             }
+
+            // A setting without a name after a good one: the file gives way to the defaults.
+            System.IO.File.WriteAllText(Ui.ConfigFile, "<configuration><TELNEVEX.Settings><setting name=\"FormWidth\"><value>700</value></setting><setting /></TELNEVEX.Settings></configuration>");
+            using (frm_Base broken = new frm_Base(0))
+            {
+                Assert.Equal(835, broken.Width);
+            }
+            System.IO.File.Delete(Ui.ConfigFile);
         }
     }
 }
