@@ -279,7 +279,7 @@ namespace TELNEVEX
             }
 
             //VR→Radio,要求不達対策ウエイト
-            int secSleep = 1000;
+            int secSleep;
             if (!int.TryParse(wkConfig.GetValue("SleepAftRead"), out secSleep))
             {
                 secSleep = 1000;
