@@ -81,8 +81,8 @@ namespace TELNEVEX
             CE22Config wkConfig = new CE22Config();
             // TryParse writes 0 when the setting is missing or not numeric, so the field
             // initializers do not survive a failed parse.
-            int.TryParse(wkConfig.GetValue("SleepSend"), out this.f_SleepSend);
-            int.TryParse(wkConfig.GetValue("SleepEcho"), out this.f_SleepEcho);
+            int.TryParse(wkConfig.GetValue(CE22Config.CONF_KEY_SNDSLP_SND), out this.f_SleepSend);
+            int.TryParse(wkConfig.GetValue(CE22Config.CONF_KEY_SNDSLP_ECH), out this.f_SleepEcho);
 
             // initForm creates the static buffers, so it must run before they are used below.
             this.initForm();
@@ -106,8 +106,8 @@ namespace TELNEVEX
             this.f_ComPort = comport;
 
             CE22Config wkConfig = new CE22Config();
-            int.TryParse(wkConfig.GetValue("SleepSend"), out this.f_SleepSend);
-            int.TryParse(wkConfig.GetValue("SleepEcho"), out this.f_SleepEcho);
+            int.TryParse(wkConfig.GetValue(CE22Config.CONF_KEY_SNDSLP_SND), out this.f_SleepSend);
+            int.TryParse(wkConfig.GetValue(CE22Config.CONF_KEY_SNDSLP_ECH), out this.f_SleepEcho);
 
             this.initForm();
 
@@ -195,7 +195,7 @@ namespace TELNEVEX
 
             //Radio → VR ON応答待ち時間
             int sleepOn = 0;
-            int.TryParse(wkConfig.GetValue("CloneOnSleep"), out sleepOn);
+            int.TryParse(wkConfig.GetValue(CE22Config.CONF_KEY_CLNON), out sleepOn);
             // The wait is split into 100 slices so Cancel stays responsive. For example, 2500
             // gives 25 ms × 100 = 2.5 s, while any value from 1 to 999 gives a fixed 30 ms × 100 =
             // 3 s.
@@ -280,7 +280,7 @@ namespace TELNEVEX
 
             //VR→Radio,要求不達対策ウエイト
             int secSleep;
-            if (!int.TryParse(wkConfig.GetValue("SleepAftRead"), out secSleep))
+            if (!int.TryParse(wkConfig.GetValue(CE22Config.CONF_KEY_SNDSLP_READ), out secSleep))
             {
                 secSleep = 1000;
             }
@@ -353,7 +353,7 @@ namespace TELNEVEX
 
             //Radio → VR ON応答待ち時間
             int sleepOn = 0;
-            int.TryParse(cfg.GetValue("CloneOnSleep"), out sleepOn);
+            int.TryParse(cfg.GetValue(CE22Config.CONF_KEY_CLNON), out sleepOn);
             if (sleepOn > 0)
             {
                 int setSleep = 30;
@@ -431,7 +431,7 @@ namespace TELNEVEX
                 TELNEVEX.frm_Comm.RCV_BUFFERS.Add(return_array[idx]);
                 // Returning here leaves the timer off once the full image is in, and drops the
                 // rest of this chunk.
-                if (401 <= TELNEVEX.frm_Comm.RCV_BUFFERS.Count)
+                if (TELNEVEX.frm_Comm.RECV_MAX <= TELNEVEX.frm_Comm.RCV_BUFFERS.Count)
                 {
                     return;
                 }
