@@ -47,20 +47,20 @@ namespace TELNEVEX
             Edit_Common = mem_Common.Copy();
             Cur_Memory = mem_Common.Copy();
             ShowData();
-            bool flag = false;
+            bool isEnable = false;
             // Any modeSelect above zero makes the dialog editable. Zero or below makes it
             // read-only with OK hidden.
             if (0 < modeSelect)
             {
-                flag = true;
+                isEnable = true;
             }
-            nud_ETXTime.Enabled = flag;
-            nud_P2DTime.Enabled = flag;
-            nud_CWTime.Enabled = flag;
-            nud_WTime.Enabled = flag;
-            nud_TCount.Enabled = flag;
-            nud_MInterval.Enabled = flag;
-            btn_Ok.Visible = flag;
+            nud_ETXTime.Enabled = isEnable;
+            nud_P2DTime.Enabled = isEnable;
+            nud_CWTime.Enabled = isEnable;
+            nud_WTime.Enabled = isEnable;
+            nud_TCount.Enabled = isEnable;
+            nud_MInterval.Enabled = isEnable;
+            btn_Ok.Visible = isEnable;
             List<NumericUpDown> list = new List<NumericUpDown>();
             list.Add(nud_ETXTime);
             list.Add(nud_P2DTime);
@@ -68,14 +68,12 @@ namespace TELNEVEX
             list.Add(nud_WTime);
             list.Add(nud_TCount);
             list.Add(nud_MInterval);
-            List<NumericUpDown> list2 = list;
-            for (int i = 0; i < list2.Count; i++)
+            for (int i = 0; i < list.Count; i++)
             {
-                NumericUpDown numericUpDown = list2[i];
+                NumericUpDown numericUpDown = list[i];
                 // The text length limit follows the digit count of Maximum: 65535 allows 5
                 // characters, 300 allows 3.
-                int num = numericUpDown.Maximum.ToString().Length;
-                ((TextBox)numericUpDown.Controls[1]).MaxLength = num;
+                ((TextBox)numericUpDown.Controls[1]).MaxLength = numericUpDown.Maximum.ToString().Length;
             }
         }
 
