@@ -29,7 +29,7 @@ namespace TELNEVEX
             // 最初にfalseで埋める
             for (int i = 0; i < 450; i++)
             {
-                dstByte.Add((byte)0x00);
+                dstByte.Add(0x00);
             }
             
 

@@ -95,7 +95,7 @@ namespace TELNEVEX
             ColYSpace += CST_ROWHEIGHT;
             FName = "EXP";
             // A market value of 85 prints USA. Every other value prints EXP.
-            if (Convert.ToInt32(85).Equals(PrintMemory.Mem_Hardware.Market)) {
+            if (85 == PrintMemory.Mem_Hardware.Market) {
                 FName = "USA";
             }
             TextOut(e, string.Format("{0, -20}", "Market:") + FName, ColISpace, ColYSpace);

@@ -63,7 +63,7 @@ namespace TELNEVEX {
                 // The digit count of Maximum caps typing in the inner edit box, taken here as the
                 // second child control. For Maximum 255 that is "255".Length = 3.
                 Int32 max = nud.Maximum.ToString().Length;
-                ((TextBox)((Object)nud.Controls[1])).MaxLength = max;
+                ((TextBox)nud.Controls[1]).MaxLength = max;
             }
 
             // Must run after both lists are filled, because setting a Value raises ValueChanged,
