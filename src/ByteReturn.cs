@@ -54,7 +54,7 @@ namespace TELNEVEX
 
         private static int BitMask(MEMORYINDEX index)
         {
-            return (1 << (index.StartBit - index.EndBit + 1)) - 1;
+            return (1 << index.CountBit) - 1;
         }
     }
 }
